@@ -27,8 +27,7 @@ public class WorldClientUIManager : MonoBehaviour
 
     public void SetCreatePanelActive(bool active)
     {
-        GameObject panel = GetComponentInChildren<CreatePanelManager>(true).gameObject;
-        panel.SetActive(active);
+        GetComponentInChildren<CreatePanelManager>(true).gameObject.SetActive(active);
     }
 
     /// <summary>
@@ -42,8 +41,7 @@ public class WorldClientUIManager : MonoBehaviour
 
     public void SetEditPanelActive(bool active)
     {
-        GameObject panel = GetComponentInChildren<EditPanelManager>(true).gameObject;
-        panel.SetActive(active);
+        GetComponentInChildren<EditPanelManager>(true).gameObject.SetActive(active);
     }
 
     public void ToggleTexturePanel()
